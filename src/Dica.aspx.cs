@@ -23,7 +23,7 @@ public partial class Dica : System.Web.UI.Page
         {
             // A missing or non-numeric Id, or any lookup failure, sends the visitor back to the
             // tips list.
-            Response.Redirect("~/DicasdeSaude.aspx");
+            Response.Redirect("~/DicasDeSaude.aspx");
         }
     }
 }

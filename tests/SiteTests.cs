@@ -20,7 +20,9 @@ public class SiteTests : IClassFixture<Site>
         Assert.Equal(new[] { "Todas", "Clínica Geral", "Endodontia", "Implante", "Ortodontia", "Periodontia" },
             All(Home.Split("id=\"fEspecialidade\"")[1].Split("</select>")[0], "<option[^>]*>([^<]*)</option>"));
 
-        Assert.Contains("<a id=\"lbLink\" href=\"Dica.aspx?Id=12\">", Home);
+        string Dica = Site.Get(All(Home, "id=\"lbLink\" href=\"([^\"]+)\"").Single());
+        Assert.Contains("<h1 id=\"lbTitulo\">Dica 9</h1>", Dica);
+        Assert.Contains("<p>Linha um da dica 9</p><p>Linha dois</p>", Dica);
     }
 
     [Fact]
@@ -31,5 +33,25 @@ public class SiteTests : IClassFixture<Site>
         Assert.Contains("Brasil.aspx", Menu);
         Assert.Contains("<h1>Institucional</h1>", Site.Get("Institucional.aspx"));
         Assert.Contains("<h1>Brasil</h1>", Site.Get("Brasil.aspx"));
+    }
+
+    [Theory]
+    [InlineData("Dica.aspx?Id=abc")]
+    [InlineData("Dica.aspx?Id=99999")]
+    public void BadTipIdLandsOnTheList(string Url)
+    {
+        HttpResponseMessage Resposta = Site.Http.GetAsync(Url).Result;
+        Assert.Equal(HttpStatusCode.OK, Resposta.StatusCode);
+        Assert.EndsWith("/DicasDeSaude.aspx", Resposta.RequestMessage.RequestUri.AbsolutePath);
+    }
+
+    [Fact]
+    public void TipsListNewestFirstInSlidesOfEight()
+    {
+        string Lista = Site.Get("DicasDeSaude.aspx");
+        string[] Slides = Lista.Split("id=\"ulDicas\">")[1].Split("</li><li>");
+        Assert.Equal(new[] { "Dica 9", "Dica 8", "Dica 7", "Dica 6", "Dica 5", "Dica 4", "Dica 3", "Dica 2" }, All(Slides[0], "<h2>([^<]*)</h2>"));
+        Assert.StartsWith("<div class='Dica' onclick=\"location='Dica.aspx?Id=4';\"><div><h2>Dica 1</h2>", Slides[1]);
+        Assert.Contains("<div id=\"divSelectors\"><a class='Selected'>1</a><a>2</a></div>", Lista);
     }
 }
