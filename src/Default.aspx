@@ -7,6 +7,14 @@
     </div>
     <div class="Busca">
         <h2>Encontre seu Dentista</h2>
+        <input id="bNome" placeholder="Nome" />
+        <select id="bCidade">
+            <option value=" ">Todas</option>
+            <option>Rio de Janeiro</option>
+            <option>São Paulo</option>
+        </select>
         <asp:DropDownList ID="fEspecialidade" runat="server" />
+        <input type="button" value="Buscar" onclick="location = 'EncontreSeuDentista.aspx?Nome=' + encodeURIComponent($('#bNome').val()) +
+            '&Cidade=' + encodeURIComponent($('#bCidade').val()) + '&Especialidade=' + encodeURIComponent($('#fEspecialidade').val());" />
     </div>
 </asp:Content>

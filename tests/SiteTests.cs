@@ -54,4 +54,29 @@ public class SiteTests : IClassFixture<Site>
         Assert.StartsWith("<div class='Dica' onclick=\"location='Dica.aspx?Id=4';\"><div><h2>Dica 1</h2>", Slides[1]);
         Assert.Contains("<div id=\"divSelectors\"><a class='Selected'>1</a><a>2</a></div>", Lista);
     }
+
+    static List<string> Dentistas(string Html) => All(Html.Split("id=\"divDentistas\">")[1], "<h2>([^<]*)</h2>");
+
+    [Fact]
+    public void SearchFromQueryStringBySpecialty()
+    {
+        string Resultado = Site.Get("EncontreSeuDentista.aspx?Nome=&Cidade=%20&Especialidade=periodontia");
+        Assert.Equal(new[] { "Bruno Teste", "Zeca Teste" }, Dentistas(Resultado));
+        Assert.Contains("<option selected=\"selected\" value=\"periodontia\">", Resultado);
+        Assert.Contains("implante, periodontia", Resultado);
+        Assert.Contains("<img src='Images/Dentistas/0.jpg'", Resultado);
+    }
+
+    [Fact]
+    public void SearchAgainByCityAndName()
+    {
+        Assert.Equal(new[] { "Dora Teste", "Zeca Teste" },
+            Dentistas(Site.Post("EncontreSeuDentista.aspx", ("fNome", "Teste"), ("fCidade", "Rio de Janeiro"), ("fBusca1", "Buscar"))));
+    }
+
+    [Fact]
+    public void SearchThatMatchesNobody()
+    {
+        Assert.Contains("Nenhum Dentista foi encontrado", Site.Get("EncontreSeuDentista.aspx?Nome=Ninguem"));
+    }
 }
