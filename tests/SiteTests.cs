@@ -79,4 +79,57 @@ public class SiteTests : IClassFixture<Site>
     {
         Assert.Contains("Nenhum Dentista foi encontrado", Site.Get("EncontreSeuDentista.aspx?Nome=Ninguem"));
     }
+
+    [Fact]
+    public void ContactFormMailsTheSubjectsAddress()
+    {
+        int Antes = Site.Mails().Count;
+        string Resposta = Site.Post("FaleConosco.aspx", ("fAssunto", "financeiro@planodental.example"), ("fNome", "João Silva"),
+            ("fCarteirinha", "12345"), ("fEmail", "joao@example.com"), ("fTelefone", "(11) 5555-0000"), ("fMsg", "Minha fatura"), ("fEnviar", "Enviar"));
+        string Mail = Site.Mails().Skip(Antes).Single();
+        Assert.Contains("To: financeiro@planodental.example", Mail);
+        Assert.Contains("Subject: Financeiro (via site)", Mail);
+        Assert.Contains("<joao@example.com>", Mail);
+        Assert.Contains("Nº Carteirinha: 12345<br>", Mail);
+        Assert.Contains("Mensagem: Minha fatura<br>", Mail);
+        Assert.Contains("alert('Obrigado pela sua mensagem! Em breve entraremos em contato.');", Resposta);
+        Assert.DoesNotContain("João", Resposta);
+    }
+
+    [Fact]
+    public void ContactFormWithoutPhoneSendsNothing()
+    {
+        int Antes = Site.Mails().Count;
+        string Resposta = Site.Post("FaleConosco.aspx", ("fNome", "João"), ("fEmail", "joao@example.com"), ("fMsg", "Oi"), ("fEnviar", "Enviar"));
+        Assert.Contains("alert('Desculpe, não foi possível enviar sua mensagem", Resposta);
+        Assert.Equal(Antes, Site.Mails().Count);
+    }
+
+    static readonly (string, string)[] PF = { ("fPF_Nome", "Maria"), ("fPF_Email", "maria@example.com"), ("fPF_Celular", "9"), ("fPF_Mae", "Ana"), ("fPF_Endereco", "Rua A"), ("fPF_Enviar", "Enviar") };
+
+    [Fact]
+    public void PlanRequestsReachCadastro()
+    {
+        int Antes = Site.Mails().Count;
+        Assert.Contains("alert('Mensagem enviada com sucesso. Obrigado!');", Site.Post("Planos.aspx", PF.Append(("fPF_CPF", "123.456.789-00")).ToArray()));
+        Assert.Contains("alert('Mensagem enviada com sucesso. Obrigado!');", Site.Post("Planos.aspx", ("fPJ_Nome", "Empresa"), ("fPJ_Email", "rh@example.com"),
+            ("fPJ_Telefone", "1"), ("fPJ_Celular", "9"), ("fPJ_CNPJ", "00.000.000/0001-00"), ("fPJ_Funcionarios", "40"), ("fPJ_Endereco", "Rua B"),
+            ("fPJ_Dependentes", "Sim"), ("fPJ_Enviar", "Enviar")));
+        List<string> Mails = Site.Mails().Skip(Antes).ToList();
+        Assert.All(Mails, m => Assert.Contains("To: cadastro@planodental.example", m));
+        Assert.Contains("Subject: Contratação Pessoa Física (via site)", Mails[0]);
+        Assert.Contains("CPF: 123.456.789-00<br>", Mails[0]);
+        Assert.Contains("Subject: Orçamento Pessoa Jurídica (via site)", Mails[1]);
+        Assert.Contains("Dependentes: Sim<br>", Mails[1]);
+    }
+
+    [Fact]
+    public void PlanRequestWithoutCpfOrWithBadEmail()
+    {
+        int Antes = Site.Mails().Count;
+        Assert.Contains("alert('Por favor informe os campos obrigatórios (marcados com *)!'); PF(this, true);", Site.Post("Planos.aspx", PF));
+        Assert.Contains("alert('Desculpe, ocorreu um erro ao tentar enviar sua mensagem. Tente novamente mais tarde. Obrigado!'); PF(this, true);",
+            Site.Post("Planos.aspx", PF.Append(("fPF_CPF", "1")).Append(("fPF_Email", "maria")).ToArray()));
+        Assert.Equal(Antes, Site.Mails().Count);
+    }
 }
