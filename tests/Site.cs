@@ -4,7 +4,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 
 /// <summary>
-/// Serves a scratch copy of src/, with the schema's rows and the tests' own (Data.sql), through ./start on port 8090.
+/// Serves a scratch copy of src/, with the schema's rows and the tests' own (Data.sql), through ./start on port 8090, with mail on port 8092.
 /// </summary>
 public sealed class Site : IDisposable
 {
@@ -17,6 +17,7 @@ public sealed class Site : IDisposable
         string Root = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../.."));
         Run("cp", "-r", Path.Combine(Root, "src"), Folder);
         Run("rm", "-f", Folder + "/App_Data/PlanoDental.db", Folder + "/App_Data/mail.log");
+        Run("sed", "-i", "s/port=\"2525\"/port=\"8092\"/", Folder + "/Web.config");
         Run("sqlite3", Folder + "/App_Data/PlanoDental.db", ".read " + Folder + "/App_Data/PlanoDental.sql", ".read " + Root + "/tests/Data.sql");
         ProcessStartInfo Info = new ProcessStartInfo(Path.Combine(Root, "start"), Folder);
         Info.Environment["PORT"] = "8090";
