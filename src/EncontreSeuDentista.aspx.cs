@@ -31,16 +31,14 @@ public partial class EncontreSeuDentista : System.Web.UI.Page
             foreach (string Epecialidades in lista.Distinct().OrderBy(x => x).ToList())
                 fEspecialidade.Items.Add(new ListItem(ALVATIA.Common.Capitalize(Epecialidades), Epecialidades));
 
-            // A missing or unknown Cidade or Especialidade makes FindByValue return null and
-            // throw; the empty catch then leaves the remaining filters unset.
+            // A missing or unknown Cidade or Especialidade finds no item, so that filter selects none
+            // and falls back to "Todas"; the others still apply.
             try
             {
                 fNome.Text = Request.QueryString["Nome"];
-                fCidade.SelectedIndex = -1;
-                fCidade.Items.FindByValue(Request.QueryString["Cidade"]).Selected = true;
+                fCidade.SelectedIndex = fCidade.Items.IndexOf(fCidade.Items.FindByValue(Request.QueryString["Cidade"]));
 
-                fEspecialidade.SelectedIndex = -1;
-                fEspecialidade.Items.FindByValue(Request.QueryString["Especialidade"]).Selected = true;
+                fEspecialidade.SelectedIndex = fEspecialidade.Items.IndexOf(fEspecialidade.Items.FindByValue(Request.QueryString["Especialidade"]));
             }
             catch{ }
 
@@ -60,7 +58,7 @@ public partial class EncontreSeuDentista : System.Web.UI.Page
         try
         {
             divDentistas.InnerHtml = "";
-            // Any exception leaves whatever HTML was built so far, with no message shown.
+            // Any exception replaces whatever HTML was built so far with an error message.
             foreach (Dentistas Dentista in Dentistas.Select(fNome.Text, fEspecialidade.SelectedValue, fCidade.SelectedValue).OrderBy(x => x.Nome).ToList())
                 divDentistas.InnerHtml += @"
 <div class='Dentista'>
@@ -89,6 +87,9 @@ minw='88' minh='117' />
             if (string.IsNullOrEmpty(divDentistas.InnerHtml))
                 divDentistas.InnerHtml = "<span>Nenhum Dentista foi encontrado. Tente novamente com outros parâmetros.</span>";
         }
-        catch { }
+        catch
+        {
+            divDentistas.InnerHtml = "<span>Desculpe, ocorreu um erro ao tentar buscar os Dentistas. Tente novamente mais tarde. Obrigado!</span>";
+        }
     }
 }
