@@ -8,7 +8,7 @@ public partial class Dica : System.Web.UI.Page
     {
         try
         {
-            Dicas Dica = Dicas.SelecById(int.Parse(Request["Id"].ToString()));
+            Dicas Dica = Dicas.SelectById(int.Parse(Request["Id"]));
 
             lbTitulo.InnerHtml = Dica.Titulo;
 

@@ -21,15 +21,15 @@ public partial class EncontreSeuDentista : System.Web.UI.Page
             // Specialties are stored per dentist as one semicolon-separated string; splitting and
             // trimming lets Distinct merge "Orto; Endo" and "Endo" into one entry.
             foreach (Dentistas Dentista in Dentistas.Select(null, null, null))
-                foreach (string Epecialidades in Dentista.Especialidade.Split(';'))
-                    lista.Add(Epecialidades.Trim());
+                foreach (string Especialidade in Dentista.Especialidade.Split(';'))
+                    lista.Add(Especialidade.Trim());
 
             fEspecialidade.Items.Clear();
             // The "Todas" item has a single space as its value, not an empty string, so
             // Dentistas.Select receives " " when no specialty is chosen.
             fEspecialidade.Items.Add(new ListItem("Todas", " "));
-            foreach (string Epecialidades in lista.Distinct().OrderBy(x => x).ToList())
-                fEspecialidade.Items.Add(new ListItem(ALVATIA.Common.Capitalize(Epecialidades), Epecialidades));
+            foreach (string Especialidade in lista.Distinct().OrderBy(x => x).ToList())
+                fEspecialidade.Items.Add(new ListItem(ALVATIA.Common.Capitalize(Especialidade), Especialidade));
 
             // A missing or unknown Cidade or Especialidade finds no item, so that filter selects none
             // and falls back to "Todas"; the others still apply.

@@ -14,7 +14,7 @@ public partial class FaleConosco : System.Web.UI.Page
 
     public void Enviar(object sender, EventArgs e)
     {
-        string Erro = "Desculpe, não foi possível enviar sua mensagem neste momento. Por favor tente novamente mais tarde.";
+        string Mensagem = "Desculpe, não foi possível enviar sua mensagem neste momento. Por favor tente novamente mais tarde.";
 
         try
         {
@@ -34,7 +34,7 @@ public partial class FaleConosco : System.Web.UI.Page
                 ALVATIA.Common.Email.SendMail(fNome.Text, fEmail.Text, fAssunto.SelectedValue, fAssunto.SelectedItem.Text + " (via site)", Body);
                 // The variable now holds the success text and is shown only if SendMail did not
                 // throw.
-                Erro = "Obrigado pela sua mensagem! Em breve entraremos em contato.";
+                Mensagem = "Obrigado pela sua mensagem! Em breve entraremos em contato.";
                 fNome.Text = "";
                 fEmail.Text = "";
                 fTelefone.Text = "";
@@ -44,6 +44,6 @@ public partial class FaleConosco : System.Web.UI.Page
         }
         catch { }
 
-        ScriptManager.RegisterStartupScript(this.Page, this.Page.GetType(), "endingEnviar", "alert('"+Erro+"');", true);
+        ScriptManager.RegisterStartupScript(this.Page, this.Page.GetType(), "endingEnviar", "alert('"+Mensagem+"');", true);
     }
 }

@@ -25,13 +25,13 @@ public partial class _Default : System.Web.UI.Page
         {
             List<string> lista = new List<string>();
             foreach (Dentistas Dentista in Dentistas.Select(null, null, null))
-                foreach (string Epecialidades in Dentista.Especialidade.Split(';'))
-                    lista.Add(Epecialidades.Trim());
+                foreach (string Especialidade in Dentista.Especialidade.Split(';'))
+                    lista.Add(Especialidade.Trim());
 
             fEspecialidade.Items.Clear();
             fEspecialidade.Items.Add(new ListItem("Todas", " "));
-            foreach (string Epecialidades in lista.Distinct().OrderBy(x => x).ToList())
-                fEspecialidade.Items.Add(new ListItem(ALVATIA.Common.Capitalize(Epecialidades), Epecialidades));
+            foreach (string Especialidade in lista.Distinct().OrderBy(x => x).ToList())
+                fEspecialidade.Items.Add(new ListItem(ALVATIA.Common.Capitalize(Especialidade), Especialidade));
         }
     }
 }

@@ -12,7 +12,7 @@ namespace ALVATIA
     public static class Common
     {
         /// <summary>
-        /// Runs a query on the site's database; values[i] is the parameter @p{i}, null as NULL.
+        /// Runs a query on the site's database; Values[i] is the parameter @p{i}, null as NULL.
         /// </summary>
         public static DataTable Select(string Sql, params object[] Values)
         {

@@ -20,7 +20,7 @@ namespace ALVATIA
             return Read(Common.Select("SELECT * FROM Dicas WHERE @p0 IS NULL OR Titulo LIKE '%' || @p0 || '%' ORDER BY Data DESC", Titulo));
         }
 
-        public static Dicas SelecById(int IdDica)
+        public static Dicas SelectById(int IdDica)
         {
             return Read(Common.Select("SELECT * FROM Dicas WHERE IdDica = @p0", IdDica)).Single();
         }
