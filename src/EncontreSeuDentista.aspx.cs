@@ -33,14 +33,10 @@ public partial class EncontreSeuDentista : System.Web.UI.Page
 
             // A missing or unknown Cidade or Especialidade finds no item, so that filter selects none
             // and falls back to "Todas"; the others still apply.
-            try
-            {
-                fNome.Text = Request.QueryString["Nome"];
-                fCidade.SelectedIndex = fCidade.Items.IndexOf(fCidade.Items.FindByValue(Request.QueryString["Cidade"]));
+            fNome.Text = Request.QueryString["Nome"];
+            fCidade.SelectedIndex = fCidade.Items.IndexOf(fCidade.Items.FindByValue(Request.QueryString["Cidade"]));
 
-                fEspecialidade.SelectedIndex = fEspecialidade.Items.IndexOf(fEspecialidade.Items.FindByValue(Request.QueryString["Especialidade"]));
-            }
-            catch{ }
+            fEspecialidade.SelectedIndex = fEspecialidade.Items.IndexOf(fEspecialidade.Items.FindByValue(Request.QueryString["Especialidade"]));
 
             // Runs the search once on first load so results for the query-string filters show
             // without a click.
